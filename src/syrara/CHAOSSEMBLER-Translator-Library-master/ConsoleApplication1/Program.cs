@@ -11,38 +11,38 @@ namespace ConsoleApplication1
             new Clock(100);
 
             int i = 0;
-            int e = 0;
+            int deviceNumber = 0;
             
 
             Console.WriteLine("Output Devices:");
 
             foreach (OutputDevice outDev in OutputDevice.InstalledDevices)
             {
-                Console.Write(e);                
+                Console.Write(deviceNumber);                
                 Console.WriteLine("  {0}", outDev.Name);
-                e++;
+                deviceNumber++;
             }
            
             Console.Write("Please Choose Device");
             
-            int input1 = System.Convert.ToInt16(Console.ReadLine());
+            int choice = System.Convert.ToInt16(Console.ReadLine());
 
-            OutputDevice outDev2 = OutputDevice.InstalledDevices[input1];
+            OutputDevice device = OutputDevice.InstalledDevices[choice];
 
 
 
-            if (outDev2.IsOpen)
-                outDev2.Close();
+            if (device.IsOpen)
+                device.Close();
 
             while (true)
             {
-                if (!outDev2.IsOpen)
-                    outDev2.Open();
-                outDev2.SendNoteOn(Channel.Channel1, Pitch.C4, 80);
+                if (!device.IsOpen)
+                    device.Open();
+                device.SendNoteOn(Channel.Channel1, Pitch.C4, 80);
                 for (; i < 1000000000; i++) { }
-                outDev2.SendPitchBend(Channel.Channel1, 6000);
-                outDev2.SendNoteOff(Channel.Channel1, Pitch.C4, 80);
-                outDev2.Close();
+                device.SendPitchBend(Channel.Channel1, 6000);
+                device.SendNoteOff(Channel.Channel1, Pitch.C4, 80);
+                device.Close();
 
                 Console.Write("looped");
                 i = 0;
